@@ -579,9 +579,7 @@ namespace SureFile.Model
             /// 比較用の情報
             /// </param>
             public int Compare(CapturedImageDetail x, CapturedImageDetail y) {
-                // Only -1 or 0 is ever returned, never 1, so this comparer does not describe a
-                // full ordering.
-                return x.CapturedDttm < y.CapturedDttm ? -1 : 0;
+                return x.CapturedDttm.CompareTo(y.CapturedDttm);
             }
         }
     }
