@@ -46,15 +46,21 @@ namespace SureFile.Tests
             return new Serializer().XmlFileToSerialize<List<CapturedImageDetail>>(path).Count;
         }
 
-        // Job 1
-        [Fact]
-        public void Load_ReadsTheSavedListAndMakesTheMissingBackup()
+        /// <summary>Saves a.jpg and b.jpg as the list and its backup, then empties the list in memory.</summary>
+        private void saveTwo()
         {
             add("a.jpg");
             add("b.jpg");
             CapturedImage.Save(listPath, backupPath);
-            File.Delete(backupPath);
             CapturedImage.ListItem = new List<CapturedImageDetail>();
+        }
+
+        // Job 1
+        [Fact]
+        public void Load_ReadsTheSavedListAndMakesTheMissingBackup()
+        {
+            saveTwo();
+            File.Delete(backupPath);
 
             CapturedImage.Load(listPath, backupPath);
 
@@ -149,28 +155,18 @@ namespace SureFile.Tests
         [Fact]
         public void CheckCaptureList_RefusesAWrittenListShorterThanTheBackup()
         {
+            saveTwo();
             add("a.jpg");
-            add("b.jpg");
-            CapturedImage.Save(listPath, backupPath);
-            CapturedImage.ListItem.RemoveAt(1);
             new Serializer().SerializeToXmlFile(CapturedImage.ListItem, listPath);
 
             Assert.False(CapturedImage.checkCaptureList(listPath, backupPath));
         }
 
         // Load's recoveries: each starts from a backup holding two entries.
-        private void saveBackupOfTwo()
-        {
-            add("a.jpg");
-            add("b.jpg");
-            CapturedImage.Save(listPath, backupPath);
-            CapturedImage.ListItem = new List<CapturedImageDetail>();
-        }
-
         [Fact]
         public void Load_TakesTheBackupWhenTheListIsMissing()
         {
-            saveBackupOfTwo();
+            saveTwo();
             File.Delete(listPath);
 
             CapturedImage.Load(listPath, backupPath);
@@ -181,7 +177,7 @@ namespace SureFile.Tests
         [Fact]
         public void Load_DeletesAListOf170BytesOrLessAndTakesTheBackup()
         {
-            saveBackupOfTwo();
+            saveTwo();
             new Serializer().SerializeToXmlFile(new List<CapturedImageDetail>(), listPath);
             Assert.InRange(new FileInfo(listPath).Length, 1, 170);
 
@@ -194,7 +190,7 @@ namespace SureFile.Tests
         [Fact]
         public void Load_TakesTheBackupWhenTheListIsUnreadable()
         {
-            saveBackupOfTwo();
+            saveTwo();
             File.WriteAllText(listPath, new string('x', 400));
 
             CapturedImage.Load(listPath, backupPath);
@@ -205,7 +201,7 @@ namespace SureFile.Tests
         [Fact]
         public void Load_TakesTheBackupWhenTheCountsDiffer()
         {
-            saveBackupOfTwo();
+            saveTwo();
             add("c.jpg");
             new Serializer().SerializeToXmlFile(CapturedImage.ListItem, listPath);
             Assert.True(new FileInfo(listPath).Length > 170);
