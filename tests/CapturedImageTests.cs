@@ -162,7 +162,7 @@ namespace SureFile.Tests
             Assert.False(CapturedImage.checkCaptureList(listPath, backupPath));
         }
 
-        // Load's recoveries: each starts from a backup holding two entries.
+        // Load's recoveries: the list is missing, too short, unreadable or off count, or neither file can be read.
         [Fact]
         public void Load_TakesTheBackupWhenTheListIsMissing()
         {
