@@ -199,7 +199,7 @@ namespace SureFile.Tests
         }
 
         [Fact]
-        public void Load_TakesTheBackupWhenTheCountsDiffer()
+        public void Load_TakesABackupLongerThanTheListButKeepsALongerList()
         {
             saveTwo();
             add("c.jpg");
@@ -209,6 +209,13 @@ namespace SureFile.Tests
             CapturedImage.Load(listPath, backupPath);
 
             Assert.Equal(new[] { "a.jpg", "b.jpg" }, CapturedImage.ListItem.Select(d => d.FileNm));
+
+            add("c.jpg");
+            new Serializer().SerializeToXmlFile(CapturedImage.ListItem, listPath);
+
+            CapturedImage.Load(listPath, backupPath);
+
+            Assert.Equal(new[] { "a.jpg", "b.jpg", "c.jpg" }, CapturedImage.ListItem.Select(d => d.FileNm));
         }
 
         [Fact]

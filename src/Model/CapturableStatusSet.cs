@@ -307,11 +307,11 @@ namespace SureFile.Model
                         }
 
                         // 取込リストとバックアップファイルのリスト数に差異がないか確認し、
-                        // 差異があればバックアップファイルを参考に取込リストを作成する
-                        if (ListItem.Count != tmpBackupList.Count)
+                        // バックアップファイルの方が多ければバックアップファイルを参考に取込リストを作成する
+                        if (ListItem.Count < tmpBackupList.Count)
                         {
-                            // Any count difference makes the backup win, whether the backup is
-                            // larger or smaller than the main list.
+                            // Only a backup holding more entries wins. A main list holding more was
+                            // saved after the backup's last copy, and is kept.
                             ListItem = new List<CapturedImageDetail>(tmpBackupList);
                             LogWriter.Write(string.Format("取込リストに異常を検知した為、バックアップファイルからデータを取得しました（ファイル：{0}）。", path));
                         }
