@@ -162,6 +162,19 @@ namespace SureFile.Tests
             Assert.False(CapturedImage.checkCaptureList(listPath, backupPath));
         }
 
+        [Fact]
+        public void Save_TriesAgainWhenTheBackupCannotBeCopied()
+        {
+            string laterBackup = Path.Combine(dir, "later", "backup.xml");
+            add("a.jpg");
+            var makeFolder = System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => Directory.CreateDirectory(Path.GetDirectoryName(laterBackup)));
+
+            CapturedImage.Save(listPath, laterBackup);
+
+            Assert.Equal(File.ReadAllBytes(listPath), File.ReadAllBytes(laterBackup));
+            makeFolder.Wait();
+        }
+
         // Load's recoveries: the list is missing, too short, unreadable or off count, or neither file can be read.
         [Fact]
         public void Load_TakesTheBackupWhenTheListIsMissing()

@@ -415,8 +415,8 @@ namespace SureFile.Model
                         // The backup is copied only after the written file has been read back and
                         // passed the count checks. A bad main file is therefore never copied over
                         // a good backup.
-                        createBackup(path, copyPath);
-                        return;
+                        if (createBackup(path, copyPath))
+                            return;
                     }
                 }
             }
@@ -507,19 +507,21 @@ namespace SureFile.Model
         /// <param name="copyPath">
         /// バックアップファイルのパス
         /// </param>
-        public static void createBackup(String path, string copyPath)
+        public static bool createBackup(String path, string copyPath)
         {
             try
             {
                 // バックアップファイルにコピー
                 File.Copy(path, copyPath, true);
 
-                // The copy overwrites copyPath. Copy errors are swallowed, so the caller never
-                // learns whether the backup was created.
+                // The copy overwrites copyPath. The result tells the caller whether the backup
+                // was created.
                 LogWriter.Write(string.Format("取込リストのバックアップファイルを作成しました。（ファイル：{0}）。", path));
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
