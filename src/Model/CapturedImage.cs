@@ -291,18 +291,14 @@ namespace SureFile.Model
                         }
 
                         // バックアップファイルのリストを取得しておく
-                        List<CapturedImageDetail> tmpBackupList = new List<CapturedImageDetail>();
-                        tmpBackupList.Clear();
                         // If the backup cannot be read, it is rebuilt from the main file and read
                         // again. The comparison below then sees two equal counts.
-                        tmpBackupList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(copyPath);
+                        List<CapturedImageDetail> tmpBackupList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(copyPath);
 
                         // バックアップファイルが不正な状態の場合、取込リストからバックアップファイルを作成しなおす
                         if (tmpBackupList == null)
                         {
                             createBackup(path, copyPath);
-                            tmpBackupList = new List<CapturedImageDetail>();
-                            tmpBackupList.Clear();
                             tmpBackupList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(copyPath);
                         }
 
@@ -455,10 +451,8 @@ namespace SureFile.Model
             try
             {
                 // 取込リスト
-                List<CapturedImageDetail> tmpCheckList = new List<CapturedImageDetail>();
                 Serializer XmlSerializer = new Serializer();
-                tmpCheckList.Clear();
-                tmpCheckList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(path);
+                List<CapturedImageDetail> tmpCheckList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(path);
 
                 // If the file cannot be read, tmpCheckList is null. Count then throws, and the
                 // catch returns false, which triggers a retry.
@@ -472,9 +466,7 @@ namespace SureFile.Model
                     if (!File.Exists(copyPath))
                         return true;
 
-                    List<CapturedImageDetail> tmpBackupList = new List<CapturedImageDetail>();
-                    tmpBackupList.Clear();
-                    tmpBackupList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(copyPath);
+                    List<CapturedImageDetail> tmpBackupList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(copyPath);
 
                     // An unreadable backup does not block the save. It is overwritten by the copy
                     // afterwards.
