@@ -450,8 +450,8 @@ namespace SureFile.Model
         {
             try
             {
-                // 取込リスト
                 Serializer XmlSerializer = new Serializer();
+                // 取込リスト
                 List<CapturedImageDetail> tmpCheckList = XmlSerializer.XmlFileToSerialize<List<CapturedImageDetail>>(path);
 
                 // If the file cannot be read, tmpCheckList is null. Count then throws, and the
